@@ -58,6 +58,7 @@ namespace NhBaseConfig
 
         public static void ComExceptionLoger(string exp)
         {
+            Trace.WriteLine(exp);
         }
         #endregion
 
