@@ -81,7 +81,7 @@ int SendMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
 {
     const COPYDATASTRUCT *cds = (const COPYDATASTRUCT *)lParam;
     char path[4096], *line;
-    int fd, i, length;
+    int fd, i, length, sent;
     (void)wParam;
     if (msg != WM_COPYDATA || cds == NULL || !WindowPath(hWnd, path, sizeof path))
         return 0;
@@ -94,8 +94,8 @@ int SendMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
         length += sprintf(line + length, " %02x", cds->lpData[i]);
     line[length++] = '\n';
 
-    i = write(fd, line, length) == length;
+    sent = write(fd, line, length) == length;
     free(line);
     close(fd);
-    return i;
+    return sent;
 }
