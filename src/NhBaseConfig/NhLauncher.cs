@@ -127,8 +127,8 @@ namespace NhBaseConfig
     {
         #region LowLevelHelpers
         /// <summary>
-        /// Cached handle of the launcher window; it is looked up only while still zero and is never
-        /// cleared afterwards.
+        /// Cached handle of the launcher window; it is looked up again while it is zero or no longer
+        /// names a window of the launcher's class, as after the launcher closed or restarted.
         /// </summary>
         private static IntPtr currentWnd = IntPtr.Zero;
 
@@ -165,7 +165,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_DisplayEnhancer;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_DisplayEnhancer;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(uint));
             SendCopyData(cds);
@@ -182,7 +182,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_DisplayAudioEnhancerState;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_DisplayAudioEnhancerState;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(UInt32));
             SendCopyData(cds);
@@ -200,7 +200,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMOpacity;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMOpacity;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(float));
             SendCopyData(cds);
@@ -225,7 +225,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMPosition;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMPosition;
             cds.lpData = ptr;
             cds.cbData = floats.Length * Marshal.SizeOf(typeof(float));
 
@@ -242,7 +242,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMSize;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMSize;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(float));
             SendCopyData(cds);
@@ -256,7 +256,7 @@ namespace NhBaseConfig
             // Send a command to NhLauncher to Start to Capture KeyBoard
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_StartCaptureKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_StartCaptureKey;
             cds.lpData = IntPtr.Zero;
             // Commands without a payload send a null pointer and a size of zero.
             cds.cbData = 0;
@@ -269,7 +269,7 @@ namespace NhBaseConfig
             // Send a command to NhLauncher to Stop to Capture KeyBoard
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_StopCaptureKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_StopCaptureKey;
             cds.lpData = IntPtr.Zero;
             cds.cbData = 0;
 
@@ -288,7 +288,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMHideKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMHideKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -305,7 +305,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMMoveKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMMoveKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -322,7 +322,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMOpacityPlusKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMOpacityPlusKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -339,7 +339,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMOpacityMinusKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMOpacityMinusKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -356,7 +356,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMSizePlusKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMSizePlusKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -373,7 +373,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMSizeMinusKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMSizeMinusKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -390,7 +390,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMSwitchOverlayPosKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMSwitchOverlayPosKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -407,7 +407,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMAdjustOverlaySizeKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMAdjustOverlaySizeKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -424,7 +424,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMSwitchEnhancerKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMSwitchEnhancerKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -441,7 +441,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMActivateAudiodFilteringKey;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMActivateAudiodFilteringKey;
             cds.lpData = ptr;
             cds.cbData = Key.Length * Marshal.SizeOf(typeof(int));
 
@@ -456,7 +456,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetBarModel;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetBarModel;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(uint));
             SendCopyData(cds);
@@ -471,7 +471,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetBarOpacity;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetBarOpacity;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(float));
             SendCopyData(cds);
@@ -490,7 +490,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetBarColor;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetBarColor;
             cds.lpData = ptr;
             cds.cbData = RGBColor.Length * Marshal.SizeOf(typeof(int));
 
@@ -505,7 +505,7 @@ namespace NhBaseConfig
             // Send a command to NhLauncher to Notify a full application launch
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_Load;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_Load;
             cds.lpData = IntPtr.Zero;
             cds.cbData = 0;
 
@@ -516,7 +516,7 @@ namespace NhBaseConfig
         {
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_OpenSMConfig;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_OpenSMConfig;
             cds.lpData = IntPtr.Zero;
             cds.cbData = 0;
 
@@ -644,8 +644,9 @@ namespace NhBaseConfig
         {
             // When no launcher window exists, currentWnd remains zero and the message is sent with
             // a null handle.
-            if (IntPtr.Zero == currentWnd)
+            if ((IntPtr.Zero == currentWnd) || EvalWindow(currentWnd, IntPtr.Zero))
             {
+                currentWnd = IntPtr.Zero;
                 FindNhLauncher();
             }
 
@@ -664,8 +665,9 @@ namespace NhBaseConfig
         /// </summary>
         private static void PostCopyData(Win32API.COPYDATASTRUCT cds)
         {
-            if (IntPtr.Zero == currentWnd)
+            if ((IntPtr.Zero == currentWnd) || EvalWindow(currentWnd, IntPtr.Zero))
             {
+                currentWnd = IntPtr.Zero;
                 FindNhLauncher();
             }
 
@@ -704,7 +706,7 @@ namespace NhBaseConfig
 
             Win32API.COPYDATASTRUCT cds;
 
-            cds.dwData = (uint)ENhLauncherCommand.kNhL_SetSMState;
+            cds.dwData = (UIntPtr)ENhLauncherCommand.kNhL_SetSMState;
             cds.lpData = ptr;
             cds.cbData = Marshal.SizeOf(typeof(UInt32));
             SendCopyData(cds);

@@ -16,7 +16,7 @@ namespace NhBaseConfig
         /// </summary>
         public struct COPYDATASTRUCT
         {
-            public uint dwData;
+            public UIntPtr dwData;
             public int cbData;
 
             public IntPtr lpData;

@@ -16,10 +16,10 @@
 
 #define WM_COPYDATA 0x4A
 
-/* Win32API.COPYDATASTRUCT as the C# struct declares it. */
+/* WM_COPYDATA's payload in the native layout: dwData is pointer-sized. */
 typedef struct
 {
-    uint32_t dwData;
+    uintptr_t dwData;
     int32_t cbData;
     const unsigned char *lpData;
 } COPYDATASTRUCT;
@@ -89,7 +89,7 @@ int SendMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
         return 0;
 
     line = malloc(32 + 3 * (size_t)(cds->cbData > 0 ? cds->cbData : 0));
-    length = sprintf(line, "%u %d", cds->dwData, cds->cbData);
+    length = sprintf(line, "%lu %d", (unsigned long)cds->dwData, cds->cbData);
     for (i = 0; i < cds->cbData; i++)
         length += sprintf(line + length, " %02x", cds->lpData[i]);
     line[length++] = '\n';
