@@ -134,6 +134,7 @@ namespace NhBaseConfig
 
         private static void FindNhLauncher()
         {
+            currentWnd = IntPtr.Zero;
             Win32API.EnumWindowsProc ewp = new Win32API.EnumWindowsProc(EvalWindow);
             Win32API.EnumWindows(ewp, IntPtr.Zero);
         }
@@ -646,7 +647,6 @@ namespace NhBaseConfig
             // a null handle.
             if ((IntPtr.Zero == currentWnd) || EvalWindow(currentWnd, IntPtr.Zero))
             {
-                currentWnd = IntPtr.Zero;
                 FindNhLauncher();
             }
 
@@ -667,7 +667,6 @@ namespace NhBaseConfig
         {
             if ((IntPtr.Zero == currentWnd) || EvalWindow(currentWnd, IntPtr.Zero))
             {
-                currentWnd = IntPtr.Zero;
                 FindNhLauncher();
             }
 
