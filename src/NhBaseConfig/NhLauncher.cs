@@ -179,7 +179,7 @@ namespace NhBaseConfig
         {
             // Send a command to NhLauncher to Notify a new Audio Enhancer State
             uint myState = bState ? 1u : 0;
-            IntPtr ptr = Win32API.IntPtrAlloc<uint>((uint)myState);
+            IntPtr ptr = Win32API.IntPtrAlloc<uint>(myState);
 
             Win32API.COPYDATASTRUCT cds;
 
@@ -213,15 +213,12 @@ namespace NhBaseConfig
         public static void SetPosition(Point position)
         {
             // Send a command to NhLauncher to update SM POSITION
-            float x = (float)position.X;
-            float y = (float)position.Y;
-
             float[] floats = new float[2];
-            floats[0] = x; floats[1] = y;
+            floats[0] = (float)position.X; floats[1] = (float)position.Y;
 
             // Payload of 8 bytes: X followed by Y, each a float.
-            IntPtr ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(2 * Marshal.SizeOf(typeof(float)));
-            System.Runtime.InteropServices.Marshal.Copy(floats, 0, ptr, floats.Length);
+            IntPtr ptr = Marshal.AllocHGlobal(floats.Length * Marshal.SizeOf(typeof(float)));
+            Marshal.Copy(floats, 0, ptr, floats.Length);
 
 
             Win32API.COPYDATASTRUCT cds;
@@ -239,7 +236,7 @@ namespace NhBaseConfig
         public static void SetSize(float size)
         {
             // Send a command to NhLauncher to Update SM Size
-            IntPtr ptr = Win32API.IntPtrAlloc<float>((float)size);
+            IntPtr ptr = Win32API.IntPtrAlloc<float>(size);
 
             Win32API.COPYDATASTRUCT cds;
 
