@@ -531,20 +531,15 @@ namespace NhBaseConfig
 
             try
             {
-                int iBaseLang = (int)eBaseLang;
-
                 Microsoft.Win32.RegistryKey rkeyPreferences = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + ProductAssembliesInfos.g_sAssemblyCompany + @"\" + ProductAssembliesInfos.g_sAssemblyProduct + @"\" + ProductAssembliesInfos.g_sAssemblyVersion);
 
                 // The code checks only that some value exists, not "lang" itself; a missing "lang"
                 // value fails the int cast and is caught.
                 if (((null != rkeyPreferences)) && (0 < rkeyPreferences.ValueCount))
                 {
-                    iBaseLang = (int)rkeyPreferences.GetValue("lang");
-
                     // The stored int is cast without validation, so an unknown number comes back
                     // as an undefined ELanguage.
-                    eBaseLang = (ELanguage)iBaseLang;
-                    return eBaseLang;
+                    return (ELanguage)(int)rkeyPreferences.GetValue("lang");
                 }
             }
             catch
