@@ -1,7 +1,6 @@
 using IxleRen;
 using System;
 using System.Windows;
-using System.Text;
 using System.Runtime.InteropServices;
 
 namespace NhBaseConfig
@@ -146,9 +145,9 @@ namespace NhBaseConfig
         private static bool EvalWindow(IntPtr hWnd, IntPtr lParam)
         {
             // FIND Nahimic Launcher
-            StringBuilder nhLWindowName = new StringBuilder("NHUILAUNCHER" + ProductAssembliesInfos.g_sAssemblyProduct);
+            string nhLWindowClass = "NHUILAUNCHER" + ProductAssembliesInfos.g_sAssemblyProduct;
             string CurrentClassName = Win32API.GetWindowClass(hWnd);
-            if (CurrentClassName == nhLWindowName.ToString())
+            if (CurrentClassName == nhLWindowClass)
             {
                 currentWnd = hWnd;
                 return false;
