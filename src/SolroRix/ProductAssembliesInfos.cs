@@ -92,7 +92,7 @@ namespace SolroRix
                                             (1 << 5);// Rear Right;
 
         /// <summary>
-        /// Constant string kept as-is; its content is not interpreted here.
+        /// Its content is not interpreted here.
         /// </summary>
         public const string g_strTopo = "hpout00wave";
     }
